@@ -1,0 +1,37 @@
+using Microsoft.Win32;
+
+namespace Dynamics_AX_Logon
+{
+    class RegItems_V4 : RegItems_Base
+    {
+        public override void initRegItems()
+        {
+            string _subKeyName;
+            string subkeyTemp;
+            int count = 0;
+            _subKeyName = @"Software\Microsoft\Dynamics\4.0\Configuration";
+            this.RegEntityItem = this.RegEntityItem.OpenSubKey(_subKeyName, true);
+
+            if (this.RegEntityItem == null)
+            {
+                this.RegEntitys = new RegEntity_V4[0];
+            }
+            else
+            {
+                this.RegEntitys = new RegEntity_V4[this.RegEntityItem.SubKeyCount];
+                string[] _SubKeyNames = this.RegEntityItem.GetSubKeyNames();
+                foreach (string ss in _SubKeyNames)
+                {
+                    subkeyTemp = ss;
+                    this.RegEntitys[count] = RegEntity_Base.construct("4.0");
+                    this.RegEntitys[count].initRegEntity(this.RegEntityItem.OpenSubKey(subkeyTemp));
+                    if (this.RegEntitys[count].RegEntityName == this.currentRegEntity)
+                    {
+                        this.RegEntitys[count].isCurrent = true;
+                    }
+                    count++;
+                }
+            }
+        }
+    }
+}
