@@ -1020,5 +1020,26 @@ namespace Dynamics_AX_Logon
             xppdebug = (_RegistryKey.GetValue("xppdebug") != null ? _RegistryKey.GetValue("xppdebug").ToString() : "");
         }
         #endregion
+
+        public static Configuration_Base construct(string _Version, RegistryKey _RegistryKey)
+        {
+            Configuration_Base configuration;
+            switch (_Version)
+            {
+                case "4.0":
+                    configuration = new Configuration_V4();
+                    break;
+                case "5.0":
+                    configuration = new Configuration_V5();
+                    break;
+                case "6.0":
+                    configuration = new Configuration_V6();
+                    break;
+                default:
+                    throw new Exception("不被支持的程序版本：" + _Version + "！");
+            }
+            configuration.initConfiguration(_RegistryKey);
+            return configuration;
+        }
     }
 }
