@@ -1,8 +1,8 @@
 using System;
 using System.Diagnostics;
-using System.Linq;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -62,6 +62,11 @@ namespace Dynamics_AX_Logon.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control<Control>(name), new object[] { EventArgs.Empty });
         }
 
+        private void pressKey(Keys key)
+        {
+            typeof(Form).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(logon, new object[] { key });
+        }
+
         [Fact]
         public void opens_listingTheVersionsConfigurationsWithTheCurrentSelected()
         {
@@ -118,14 +123,16 @@ namespace Dynamics_AX_Logon.Tests
         }
 
         [Fact]
-        public void logon_makesTheConfigurationCurrentAndStartsTheClientInItsBinDir()
+        public void pressingEnterInTheLogonSection_makesTheConfigurationCurrentAndStartsTheClientInItsBinDir()
         {
             control<ListBox>("listConfig").SelectedItem = "axlogontest-b";
             control<TextBox>("textDomain").Text = "corp";
+            click("panelNavLogon");
             control<TextBox>("textUserName").Text = "axuser";
+            pressKey(Keys.Tab);
             control<TextBox>("textPassword").Text = "secret";
 
-            control<Button>("buttonLogon").PerformClick();
+            pressKey(Keys.Enter);
 
             using (RegistryKey configurationKey = Registry.CurrentUser.OpenSubKey(TestRegistry.configurationPath("6.0")))
             {

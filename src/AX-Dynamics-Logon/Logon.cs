@@ -11,13 +11,14 @@ namespace Dynamics_AX_Logon
         private PanelNavigate panelNavigate;
         private RegItems_Base regItems;
         private Configuration_Base configuration;
+        private int panelIndex;
 
         public Logon()
         {
             InitializeComponent();
             initPanelNavigate();
             comboVersion.SelectedItem = "6.0";
-            panelNavigate.Navigate(1);
+            navigate(1);
         }
 
         private void initPanelNavigate()
@@ -34,12 +35,24 @@ namespace Dynamics_AX_Logon
 
         private void panelConfig_Navigate(object sender, EventArgs e)
         {
-            panelNavigate.Navigate(1);
+            navigate(1);
         }
 
         private void panelLogon_Navigate(object sender, EventArgs e)
         {
-            panelNavigate.Navigate(2);
+            navigate(2);
+        }
+
+        // Mono raises Enter on a section again while the focus moves inside it (on Tab, and on the
+        // Enter key before it presses the default button): navigating once more would take the focus
+        // back to the section's default control, and the default button would not be pressed.
+        private void navigate(int _Index)
+        {
+            if (_Index != panelIndex && (_Index == 1 || panelLogon.Enabled))
+            {
+                panelNavigate.Navigate(_Index);
+                panelIndex = _Index;
+            }
         }
 
         private void comboVersion_SelectedIndexChanged(object sender, EventArgs e)
