@@ -33,28 +33,28 @@ namespace Dynamics_AX_Logon
         }
         private void intaosInfos()
         {
-            string[] _strings = aos2.Split(';');
-            _aosInfo = new string[_strings.Length, 3];
+            string[] _aosInfos = aos2.Split(';');
+            _aosInfo = new string[_aosInfos.Length, 3];
             int _index = 0;
-            foreach (string _s in _strings)
+            foreach (string _aosInfos_x in _aosInfos)
             {
-                string[] _stringss = _s.Split('@',':');
-                switch (_stringss.Length)
+                string[] _aosInfo_x_s = _aosInfos_x.Split('@',':');
+                switch (_aosInfo_x_s.Length)
                 {
                     case 1:
-                        _aosInfo[_index, 0] = _stringss[0];
+                        _aosInfo[_index, 0] = _aosInfo_x_s[0];
                         _aosInfo[_index, 1] = "";
                         _aosInfo[_index, 2] = "";
                         break;
                     case 2:
-                        _aosInfo[_index, 0] = _stringss[0];
-                        _aosInfo[_index, 1] = _stringss[1];
+                        _aosInfo[_index, 0] = _aosInfo_x_s[0];
+                        _aosInfo[_index, 1] = _aosInfo_x_s[1];
                         _aosInfo[_index, 2] = "";
                         break;
                     case 3:
-                        _aosInfo[_index, 0] = _stringss[0];
-                        _aosInfo[_index, 1] = _stringss[1];
-                        _aosInfo[_index, 2] = _stringss[2];
+                        _aosInfo[_index, 0] = _aosInfo_x_s[0];
+                        _aosInfo[_index, 1] = _aosInfo_x_s[1];
+                        _aosInfo[_index, 2] = _aosInfo_x_s[2];
                         break;
 
                 }
