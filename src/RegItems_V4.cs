@@ -7,7 +7,6 @@ namespace Dynamics_AX_Logon
         public override void initRegItems()
         {
             string _subKeyName;
-            string subkeyTemp;
             int count = 0;
             _subKeyName = @"Software\Microsoft\Dynamics\4.0\Configuration";
             this.RegEntityItem = this.RegEntityItem.OpenSubKey(_subKeyName, true);
@@ -20,11 +19,10 @@ namespace Dynamics_AX_Logon
             {
                 this.RegEntitys = new RegEntity_V4[this.RegEntityItem.SubKeyCount];
                 string[] _SubKeyNames = this.RegEntityItem.GetSubKeyNames();
-                foreach (string ss in _SubKeyNames)
+                foreach (string subkeyName in _SubKeyNames)
                 {
-                    subkeyTemp = ss;
                     this.RegEntitys[count] = RegEntity_Base.construct("4.0");
-                    this.RegEntitys[count].initRegEntity(this.RegEntityItem.OpenSubKey(subkeyTemp));
+                    this.RegEntitys[count].initRegEntity(this.RegEntityItem.OpenSubKey(subkeyName));
                     if (this.RegEntitys[count].RegEntityName == this.currentRegEntity)
                     {
                         this.RegEntitys[count].isCurrent = true;
