@@ -74,7 +74,7 @@ namespace Dynamics_AX_Logon
             {
                 if (objPanel.panelContentForceCtrl.GetType() == typeof(TextBox))
                 {
-                    ((TextBox)objPanel.panelContentForceCtrl).Focus();
+                    objPanel.panelContentForceCtrl.Focus();
                     ((TextBox)objPanel.panelContentForceCtrl).SelectAll();
                 }
             }
